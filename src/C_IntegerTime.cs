@@ -1,0 +1,184 @@
+namespace elmenix
+{
+    /// <summary>
+    /// Holds a clock time as an hhmm integer, for example 1345 for 1:45 PM, and formats it as
+    /// 12-hour text.
+    /// </summary>
+    public class C_IntegerTime
+    {
+
+        #region " Private Class Settings - _integerTime / _validTime "
+
+        private int _integerTime;
+
+        private bool _validTime;
+
+        #endregion
+
+        #region " Public Class Constructors - New() - New(Time) "
+
+        public C_IntegerTime()
+        {
+
+            // -1 is out of range, so a new instance starts at the fallback value 1 and is marked
+            // invalid.
+            ValidateTime(-1);
+
+        }
+
+        public C_IntegerTime(int integerTime)
+        {
+
+            ValidateTime(integerTime);
+
+        }
+
+        #endregion
+
+        #region " Public Class Properties - Time / InAM / Hour / Minute / TwelveHourTime "
+
+        public int Time
+        {
+
+            get
+            {
+
+                return _integerTime;
+
+            }
+
+            set
+            {
+
+                ValidateTime(value);
+
+            }
+
+        }
+
+        public bool InAM
+        {
+
+            get
+            {
+
+                // 1200 itself counts as AM here, so noon formats as "12:00 AM"; 1201 and later are
+                // PM.
+                if (_integerTime <= 1200) return true;
+
+                return false;
+
+            }
+
+        }
+
+        public int Minute
+        {
+
+            get
+            {
+
+                // The last two digits are the minutes, e.g. 1345 % 100 = 45.
+                return _integerTime % 100;
+
+            }
+
+        }
+
+        public int Hour
+        {
+
+            get
+            {
+
+                // Integer division drops the minutes: 1345 / 100 = 13, then 13 - 12 = 1. Hours 0
+                // to 12 are returned unchanged, so 0030 gives hour 0.
+                int iSurrogate = _integerTime / 100;
+
+                if (iSurrogate > 12) iSurrogate -= 12;
+
+                return iSurrogate;
+
+            }
+
+        }
+
+        public string TwelveHourTime
+        {
+
+            get
+            {
+
+                System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
+
+                stringBuilder.Length = 0;
+
+                stringBuilder.Append(Hour.ToString());
+
+                stringBuilder.Append(":");
+
+                // Pads minutes to two digits so 905 reads "9:05", not "9:5".
+                stringBuilder.Append(Minute.ToString("00"));
+
+                stringBuilder.Append(" ");
+
+                if (!InAM)
+                {
+
+                    stringBuilder.Append("PM");
+
+                }
+                else if (InAM == true)
+                {
+
+                    stringBuilder.Append("AM");
+
+                }
+
+                string sReturn = stringBuilder.ToString();
+
+                stringBuilder = null;
+
+                return sReturn;
+
+            }
+
+        }
+
+        #endregion
+
+        #region " Private Class Method - ValidateTime() "
+
+        /// <summary>
+        /// Validates an integer time value (hhmm)
+        /// </summary>
+        private void ValidateTime(int testTime)
+        {
+
+            // Accepts 1 through 2400 without checking that the minutes are below 60, so 1299 is
+            // stored as valid.
+            if (testTime >= 1 && testTime <= 2400)
+            {
+
+                _integerTime = testTime;
+
+                _validTime = true;
+
+            }
+            else
+            {
+
+                // Out-of-range input falls back to 1 (0:01 AM) rather than keeping the previous
+                // value.
+                _integerTime = 1;
+
+                _validTime = false;
+
+            }
+
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,37 @@
+using Xunit;
+
+namespace elmenix.Tests
+{
+    public class C_IntegerTimeTests
+    {
+
+        [Fact]
+        public void HourMinuteAndTwelveHourTime()
+        {
+
+            C_IntegerTime time = new C_IntegerTime(1345);
+
+            Assert.Equal(1, time.Hour);
+            Assert.Equal(45, time.Minute);
+            Assert.Equal("1:45 PM", time.TwelveHourTime);
+            Assert.Equal("9:05 AM", new C_IntegerTime(905).TwelveHourTime);
+
+        }
+
+        [Fact]
+        public void OutOfRangeFallsBackToOne()
+        {
+
+            Assert.Equal(2400, new C_IntegerTime(2400).Time);
+            Assert.Equal(1, new C_IntegerTime(0).Time);
+            Assert.Equal(1, new C_IntegerTime(2401).Time);
+
+            // Setting Time does not keep the previous value.
+            C_IntegerTime time = new C_IntegerTime(1345);
+            time.Time = 2401;
+            Assert.Equal(1, time.Time);
+
+        }
+
+    }
+}

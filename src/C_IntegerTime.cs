@@ -62,9 +62,8 @@ namespace elmenix
             get
             {
 
-                // 1200 itself counts as AM here, so noon formats as "12:00 AM"; 1201 and later are
-                // PM.
-                if (_integerTime <= 1200) return true;
+                // Times before 1200 are AM; noon (1200) and later are PM.
+                if (_integerTime < 1200) return true;
 
                 return false;
 

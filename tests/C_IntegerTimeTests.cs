@@ -16,6 +16,10 @@ namespace elmenix.Tests
             Assert.Equal("1:45 PM", time.TwelveHourTime);
             Assert.Equal("9:05 AM", new C_IntegerTime(905).TwelveHourTime);
 
+            // Noon is PM, the minute before it AM.
+            Assert.Equal("11:59 AM", new C_IntegerTime(1159).TwelveHourTime);
+            Assert.Equal("12:00 PM", new C_IntegerTime(1200).TwelveHourTime);
+
         }
 
         [Fact]

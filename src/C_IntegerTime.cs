@@ -62,8 +62,8 @@ namespace elmenix
             get
             {
 
-                // Times before 1200 are AM; noon (1200) and later are PM.
-                if (_integerTime < 1200) return true;
+                // Times before 1200 and midnight (2400) are AM; noon (1200) and later are PM.
+                if (_integerTime < 1200 || _integerTime == 2400) return true;
 
                 return false;
 
@@ -90,11 +90,13 @@ namespace elmenix
             get
             {
 
-                // Integer division drops the minutes: 1345 / 100 = 13, then 13 - 12 = 1. Hours 0
-                // to 12 are returned unchanged, so 0030 gives hour 0.
+                // Integer division drops the minutes: 1345 / 100 = 13, then 13 - 12 = 1. Hour 0
+                // is shown as 12, so 0030 gives hour 12.
                 int iSurrogate = _integerTime / 100;
 
                 if (iSurrogate > 12) iSurrogate -= 12;
+
+                if (iSurrogate == 0) iSurrogate = 12;
 
                 return iSurrogate;
 
@@ -167,7 +169,7 @@ namespace elmenix
             else
             {
 
-                // Out-of-range input falls back to 1 (0:01 AM) rather than keeping the previous
+                // Out-of-range input falls back to 1 (12:01 AM) rather than keeping the previous
                 // value.
                 _integerTime = 1;
 

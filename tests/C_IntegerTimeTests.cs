@@ -20,6 +20,10 @@ namespace elmenix.Tests
             Assert.Equal("11:59 AM", new C_IntegerTime(1159).TwelveHourTime);
             Assert.Equal("12:00 PM", new C_IntegerTime(1200).TwelveHourTime);
 
+            // The hour after midnight reads 12, not 0, and midnight itself is AM.
+            Assert.Equal("12:30 AM", new C_IntegerTime(30).TwelveHourTime);
+            Assert.Equal("12:00 AM", new C_IntegerTime(2400).TwelveHourTime);
+
         }
 
         [Fact]

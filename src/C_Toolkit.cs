@@ -232,6 +232,9 @@ namespace elmenix
 
                     bSplit = true;
 
+                    // Skips past the match, so overlapping matches are not counted twice.
+                    index += splitChar.Length - 1;
+
                 }
 
             }
@@ -241,7 +244,7 @@ namespace elmenix
 
                 // A trailing separator yields a final empty element, matching how a leading one
                 // yields an initial empty element.
-                if (fullString.Substring(fullString.Length - splitChar.Length) == splitChar)
+                if (iLastIndex + splitChar.Length == fullString.Length)
                 {
 
                     AddStringToArray(ref ReturnStringArray, "");

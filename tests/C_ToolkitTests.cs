@@ -98,6 +98,9 @@ namespace elmenix.Tests
             Assert.Equal(new[] { "", "a", "" }, _toolkit.SplitMultiple("::a::", "::"));
             Assert.Equal(new[] { "abc" }, _toolkit.SplitMultiple("abc", "::"));
 
+            // Overlapping matches: each match is skipped past, and the leftover ":" is kept.
+            Assert.Equal(new[] { "a", ":b", ":" }, _toolkit.SplitMultiple("a:::b:::", "::"));
+
         }
 
     }

@@ -92,13 +92,13 @@ namespace elmenix
 
                 // Integer division drops the minutes: 1345 / 100 = 13, then 13 - 12 = 1. Hour 0
                 // is shown as 12, so 0030 gives hour 12.
-                int iSurrogate = _integerTime / 100;
+                int iHour = _integerTime / 100;
 
-                if (iSurrogate > 12) iSurrogate -= 12;
+                if (iHour > 12) iHour -= 12;
 
-                if (iSurrogate == 0) iSurrogate = 12;
+                if (iHour == 0) iHour = 12;
 
-                return iSurrogate;
+                return iHour;
 
             }
 

@@ -117,7 +117,7 @@ namespace elmenix
         {
 
             // The old index is captured before Clear, which resets the selection.
-            int SelectedIndex = comboBox.SelectedIndex;
+            int iSelectedIndex = comboBox.SelectedIndex;
 
             comboBox.BeginUpdate();
 
@@ -167,11 +167,11 @@ namespace elmenix
                 if (reselect)
                 {
 
-                    if (SelectedIndex >= 0)
+                    if (iSelectedIndex >= 0)
                     {
 
                         // The old index is restored only if it is still within the new item count.
-                        if (SelectedIndex <= comboBox.Items.Count - 1) comboBox.SelectedIndex = SelectedIndex;
+                        if (iSelectedIndex <= comboBox.Items.Count - 1) comboBox.SelectedIndex = iSelectedIndex;
 
                     }
 

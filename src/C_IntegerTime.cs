@@ -112,8 +112,6 @@ namespace elmenix
 
                 System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
 
-                stringBuilder.Length = 0;
-
                 stringBuilder.Append(Hour.ToString());
 
                 stringBuilder.Append(":");
@@ -136,11 +134,7 @@ namespace elmenix
 
                 }
 
-                string sReturn = stringBuilder.ToString();
-
-                stringBuilder = null;
-
-                return sReturn;
+                return stringBuilder.ToString();
 
             }
 

@@ -151,8 +151,6 @@ namespace elmenix
 
                     }
 
-                    DateFunctions = null;
-
                 }
 
             }
